@@ -46,4 +46,13 @@ public class RegexHighlighterTest
 		highlighter.SetKeywords( new string[ 0 ], CharClass.Keyword );
 		Assert.Equal( "NNNN", Classes( highlighter, "if a" ) );
 	}
+
+	[Fact]
+	public void EarliestMatchWinsAndFirstSetOnTie()
+	{
+		RegexHighlighter highlighter = new RegexHighlighter();
+		highlighter.SetKeywords( new[] { @"\bif\b|\belse\b" }, CharClass.Keyword );
+		highlighter.SetKeywords( new[] { "//.*$", "if" }, CharClass.Comment );
+		Assert.Equal( "KKNNNCCCCCCCCCN", Classes( highlighter, "if x // else y\n" ) );
+	}
 }

@@ -66,13 +66,21 @@ namespace Sgry.Azuki.Highlighter
 		{
 			bool success = false;
 			nextSeekIndex = startIndex;
+			KeywordSet first = null;
+			int firstIndex = int.MaxValue;
 
+			// the match that starts first wins; on a tie, the set added first
 			foreach( KeywordSet set in _Keywords )
 			{
-				success = TryHighlightKeyword_One( doc, set, startIndex, endIndex, out nextSeekIndex );
-				if( success )
-					break;
+				Match match = set.root.Match( doc.Text, startIndex, endIndex-startIndex );
+				if( match.Success && match.Index < firstIndex )
+				{
+					first = set;
+					firstIndex = match.Index;
+				}
 			}
+			if( first != null )
+				success = TryHighlightKeyword_One( doc, first, startIndex, endIndex, out nextSeekIndex );
 
 			return success;
 		}
