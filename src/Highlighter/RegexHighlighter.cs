@@ -39,7 +39,13 @@ namespace Sgry.Azuki.Highlighter
 			string[] array = new string[ keywords.Length ];
 			for( int i = 0; i < keywords.Length; i++ )
 			{
-				array[i] = keywords[i].ToString();
+				// keep each regex's own options as inline flags of its group
+				RegexOptions options = keywords[i].Options;
+				string flags = (options.HasFlag( RegexOptions.IgnoreCase ) ? "i" : "")
+					+ (options.HasFlag( RegexOptions.ExplicitCapture ) ? "n" : "")
+					+ (options.HasFlag( RegexOptions.Singleline ) ? "s" : "")
+					+ (options.HasFlag( RegexOptions.IgnorePatternWhitespace ) ? "x" : "");
+				array[i] = "(?" + flags + ":" + keywords[i].ToString() + (flags.EndsWith( "x" ) ? "\n)" : ")");
 			}
 			
 			SetKeywords( array, klass );
