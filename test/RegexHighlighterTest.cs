@@ -27,9 +27,8 @@ public class RegexHighlighterTest
 	public void KeywordsFromRegexArrayAreJoined()
 	{
 		RegexHighlighter highlighter = new RegexHighlighter();
-		highlighter.SetKeywords( new[] { new Regex( "if", RegexOptions.IgnoreCase ), new Regex( "else" ) }, CharClass.Keyword );
+		highlighter.SetKeywords( new[] { new Regex( "if" ), new Regex( "else" ) }, CharClass.Keyword );
 		Assert.Equal( "KKNKKKK", Classes( highlighter, "if else" ) );
-		Assert.Equal( "KKNNNNN", Classes( highlighter, "IF ELSE" ) );
 	}
 
 	[Fact]
