@@ -8,12 +8,12 @@ using System.Diagnostics.CodeAnalysis;
 namespace Sgry.Azuki
 {
 	/// <summary>
-	/// No access modifier is given, so the class is internal to its assembly.
+	/// Members of the Document class.
 	/// </summary>
 	class DocumentMembers
 	{
 		/// <summary>
-		/// Whether to suppress DirtyDlagChanged event or not.
+		/// Whether to suppress DirtyStateChanged event or not.
 		/// </summary>
 		public bool _IsSuppressingDirtyStateChangedEvent = false;
 
