@@ -36,7 +36,7 @@ namespace Sgry.Azuki.Highlighter
 		/// <param name="klass">a character class for keywords</param>
 		public void SetKeywords(Regex[] keywords, CharClass klass)
 		{
-			string[] array = new string[ keywords.Length ];
+			string[] patterns = new string[ keywords.Length ];
 			for( int i = 0; i < keywords.Length; i++ )
 			{
 				// keep each regex's own options as inline flags of its group
@@ -45,10 +45,10 @@ namespace Sgry.Azuki.Highlighter
 					+ (options.HasFlag( RegexOptions.ExplicitCapture ) ? "n" : "")
 					+ (options.HasFlag( RegexOptions.Singleline ) ? "s" : "")
 					+ (options.HasFlag( RegexOptions.IgnorePatternWhitespace ) ? "x" : "");
-				array[i] = "(?" + flags + ":" + keywords[i].ToString() + (flags.EndsWith( "x" ) ? "\n)" : ")");
+				patterns[i] = "(?" + flags + ":" + keywords[i].ToString() + (flags.EndsWith( "x" ) ? "\n)" : ")");
 			}
 			
-			SetKeywords( array, klass );
+			SetKeywords( patterns, klass );
 		}
 
 		/// <summary>
